@@ -1,5 +1,4 @@
 using System.Text.Json.Serialization;
-using EventLiveCaptions.ControlCenter.Runtime;
 
 namespace EventLiveCaptions.ControlCenter.Models;
 
