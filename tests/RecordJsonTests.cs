@@ -7,9 +7,8 @@ public class RecordJsonTests
     const string Health = """{"ok":true,"agentId":"a1","roomName":"A1","ipAddress":"127.0.0.1","ipAddresses":["127.0.0.1"],"port":5080,"pairingActive":true}""";
     const string Snapshot = """{"roomName":"A1","isCaptioning":true,"capturedAt":"2026-12-14T09:30:00+02:00"}""";
     const string Announcement = """{"messageType":"announce","agentId":"a1","ipAddresses":["127.0.0.1","::1"],"port":5080}""";
-    static readonly JsonSerializerOptions Web = new(JsonSerializerDefaults.Web);
 
-    static T Read<T>(string json) => JsonSerializer.Deserialize<T>(json, Web)!;
+    static T Read<T>(string json) => JsonSerializer.Deserialize<T>(json, JsonSerializerOptions.Web)!;
 
     [Fact]
     public void HealthReportReadsFromAgentJson()
@@ -24,16 +23,16 @@ public class RecordJsonTests
     {
         var snapshot = Read<RoomAgentSnapshot>(Snapshot);
         Assert.Equal(TimeSpan.FromHours(2), snapshot.CapturedAt.Offset);
-        Assert.Contains("\"capturedAt\":\"2026-12-14T09:30:00+02:00\"", JsonSerializer.Serialize(snapshot, Web));
+        Assert.Contains("\"capturedAt\":\"2026-12-14T09:30:00+02:00\"", JsonSerializer.Serialize(snapshot, JsonSerializerOptions.Web));
     }
 
     [Fact]
     public void PairingRequestAndResultTravelAsJson()
     {
-        Assert.Equal("""{"pin":"1234","controllerName":"Desk"}""", JsonSerializer.Serialize(new RoomAgentPairingRequest("1234", "Desk"), Web));
+        Assert.Equal("""{"pin":"1234","controllerName":"Desk"}""", JsonSerializer.Serialize(new RoomAgentPairingRequest("1234", "Desk"), JsonSerializerOptions.Web));
         var result = Read<RoomAgentPairingResult>($$"""{"success":true,"message":"Paired","accessToken":"t1","snapshot":{{Snapshot}}}""");
         Assert.Equal(("t1", "A1"), (result.AccessToken, result.Snapshot?.RoomName));
-        Assert.Equal(result, Read<RoomAgentPairingResult>(JsonSerializer.Serialize(result, Web)));
+        Assert.Equal(result, Read<RoomAgentPairingResult>(JsonSerializer.Serialize(result, JsonSerializerOptions.Web)));
     }
 
     [Fact]
@@ -61,7 +60,7 @@ public class RecordJsonTests
 
     static string[] Place(Type type, string json)
     {
-        dynamic record = JsonSerializer.Deserialize(json, type, Web)!;
+        dynamic record = JsonSerializer.Deserialize(json, type, JsonSerializerOptions.Web)!;
         return [record.FloorName, record.SessionTrack];
     }
 }
